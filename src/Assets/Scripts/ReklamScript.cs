@@ -1,0 +1,15 @@
+using UnityEngine;
+using UnityEngine.Advertisements;
+
+public class ReklamScript : MonoBehaviour
+{
+    public static void InsterstitialGoster()
+    {
+        Advertisement.Show("video");
+    }
+
+    public static void BannerGoster()
+    {
+        Advertisement.Banner.Show("banner");
+    }
+}
