@@ -132,6 +132,7 @@ public class Sahne
     public static void Temas(GameObject govde, GameObject diger, bool var)
     {
         var temaslar = govde.GetComponent<Rigidbody2D>().touching;
-        if (var) temaslar.Add(diger.GetComponent<Collider2D>()); else temaslar.Remove(diger.GetComponent<Collider2D>());
+        var carpisici = diger.GetComponent<Collider2D>();
+        if (var) temaslar.Add(carpisici); else temaslar.Remove(carpisici);
     }
 }
