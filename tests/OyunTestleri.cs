@@ -13,7 +13,7 @@ public class OyunTestleri
     public OyunTestleri()
     {
         Menu.twoPlayers = Menu.twoButtons = Menu.tekKisiSecildiyse = false;
-        Menu.endlessssAcikmi = Menu.preventAcikmiii = Menu.PauseDenetleme = false;
+        Menu.endlessAcikmi = Menu.preventAcikmi = Menu.PauseDenetleme = false;
         Input.keysHeld.Clear();
         Time.timeScale = 1f;
         s = Sahne.Ac();

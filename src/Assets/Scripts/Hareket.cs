@@ -393,7 +393,7 @@ public class Hareket : MonoBehaviour
             }
         }
 
-        if (Menu.endlessssAcikmi == false)
+        if (Menu.endlessAcikmi == false)
         {
             if (sagSkor >= 5)
             {
@@ -448,14 +448,14 @@ public class Hareket : MonoBehaviour
                 Invoke("SariKazandi", 3.1f);
             }
         }
-        if (Menu.preventAcikmiii == true)
+        if (Menu.preventAcikmi == true)
         {
             adam1.GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.FreezeRotation;
             adam2.GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.FreezeRotation;
             adam3.GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.FreezeRotation;
             adam4.GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.FreezeRotation;
         }
-        if (Menu.preventAcikmiii == false)
+        if (Menu.preventAcikmi == false)
         {
             adam1.GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.None;
             adam2.GetComponent<Rigidbody2D>().constraints = RigidbodyConstraints2D.None;

@@ -5,7 +5,7 @@ public class Menu : MonoBehaviour
 {
     public static bool twoPlayers, twoButtons, tekKisiSecildiyse;
 
-    public static bool endlessssAcikmi, preventAcikmiii, PauseDenetleme;
+    public static bool endlessAcikmi, preventAcikmi, PauseDenetleme;
 
     public GameObject _tekKisiTekButon, _tekKisiCiftButon, _CiftKisiTekButonSag, _CiftKisiTekButonSol, _CiftKisiCiftButonSag, _CiftKisiCiftButonSol, _pauseButton;
 
@@ -54,12 +54,12 @@ public class Menu : MonoBehaviour
 
     public void EndlessToggle(bool acik)
     {
-        endlessssAcikmi = acik;
+        endlessAcikmi = acik;
     }
 
     public void PreventToggle(bool acik)
     {
-        preventAcikmiii = acik;
+        preventAcikmi = acik;
     }
 
     public void Pause()
