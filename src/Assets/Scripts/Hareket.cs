@@ -332,7 +332,7 @@ public class Hareket : MonoBehaviour
 
     public void LaciKazandi()
     {
-        ReklamScript.InsterstitialGoster();
+        ReklamScript.InterstitialGoster();
         ReklamScript.BannerGoster();
 
         LaciWin.SetActive(true);
@@ -345,7 +345,7 @@ public class Hareket : MonoBehaviour
 
     public void SariKazandi()
     {
-        ReklamScript.InsterstitialGoster();
+        ReklamScript.InterstitialGoster();
         ReklamScript.BannerGoster();
 
         SarıWin.SetActive(true);

@@ -3,7 +3,7 @@ using UnityEngine.Advertisements;
 
 public class ReklamScript : MonoBehaviour
 {
-    public static void InsterstitialGoster()
+    public static void InterstitialGoster()
     {
         Advertisement.Show("video");
     }
