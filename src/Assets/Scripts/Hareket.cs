@@ -244,23 +244,23 @@ public class Hareket : MonoBehaviour
         adam2Rigidbody.isKinematic = true;
         adam3Rigidbody.isKinematic = true;
         adam4Rigidbody.isKinematic = true;
-        adam1.transform.eulerAngles = new Vector3(adam1Spawn.transform.rotation.x, adam1Spawn.transform.rotation.y, adam1Spawn.transform.rotation.z);
-        adam2.transform.eulerAngles = new Vector3(adam2Spawn.transform.rotation.x, adam2Spawn.transform.rotation.y, adam2Spawn.transform.rotation.z);
-        adam3.transform.eulerAngles = new Vector3(adam3Spawn.transform.rotation.x, adam3Spawn.transform.rotation.y, adam3Spawn.transform.rotation.z);
-        adam4.transform.eulerAngles = new Vector3(adam4Spawn.transform.rotation.x, adam4Spawn.transform.rotation.y, adam4Spawn.transform.rotation.z);
+        adam1.transform.eulerAngles = new Vector3(adam1Spawn.rotation.x, adam1Spawn.rotation.y, adam1Spawn.rotation.z);
+        adam2.transform.eulerAngles = new Vector3(adam2Spawn.rotation.x, adam2Spawn.rotation.y, adam2Spawn.rotation.z);
+        adam3.transform.eulerAngles = new Vector3(adam3Spawn.rotation.x, adam3Spawn.rotation.y, adam3Spawn.rotation.z);
+        adam4.transform.eulerAngles = new Vector3(adam4Spawn.rotation.x, adam4Spawn.rotation.y, adam4Spawn.rotation.z);
         transform.eulerAngles = Vector3.zero;
-        adam1.transform.position = new Vector3(adam1Spawn.transform.position.x, adam1Spawn.transform.position.y, adam1Spawn.transform.position.z);
-        adam2.transform.position = new Vector3(adam2Spawn.transform.position.x, adam2Spawn.transform.position.y, adam2Spawn.transform.position.z);
-        adam3.transform.position = new Vector3(adam3Spawn.transform.position.x, adam3Spawn.transform.position.y, adam3Spawn.transform.position.z);
-        adam4.transform.position = new Vector3(adam4Spawn.transform.position.x, adam4Spawn.transform.position.y, adam4Spawn.transform.position.z);
+        adam1.transform.position = adam1Spawn.position;
+        adam2.transform.position = adam2Spawn.position;
+        adam3.transform.position = adam3Spawn.position;
+        adam4.transform.position = adam4Spawn.position;
 
         if (sagVurdu == true)
         {
-            transform.position = new Vector3(topSpawnSol.transform.position.x, topSpawnSol.transform.position.y, topSpawnSol.transform.position.z);
+            transform.position = topSpawnSol.position;
         }
         if (solVurdu == true)
         {
-            transform.position = new Vector3(topSpawnSag.transform.position.x, topSpawnSag.transform.position.y, topSpawnSag.transform.position.z);
+            transform.position = topSpawnSag.position;
         }
 
 
@@ -274,23 +274,23 @@ public class Hareket : MonoBehaviour
         adam2Rigidbody.isKinematic = true;
         adam3Rigidbody.isKinematic = true;
         adam4Rigidbody.isKinematic = true;
-        adam1.transform.eulerAngles = new Vector3(adam1Spawn.transform.rotation.x, adam1Spawn.transform.rotation.y, adam1Spawn.transform.rotation.z);
-        adam2.transform.eulerAngles = new Vector3(adam2Spawn.transform.rotation.x, adam2Spawn.transform.rotation.y, adam2Spawn.transform.rotation.z);
-        adam3.transform.eulerAngles = new Vector3(adam3Spawn.transform.rotation.x, adam3Spawn.transform.rotation.y, adam3Spawn.transform.rotation.z);
-        adam4.transform.eulerAngles = new Vector3(adam4Spawn.transform.rotation.x, adam4Spawn.transform.rotation.y, adam4Spawn.transform.rotation.z);
+        adam1.transform.eulerAngles = new Vector3(adam1Spawn.rotation.x, adam1Spawn.rotation.y, adam1Spawn.rotation.z);
+        adam2.transform.eulerAngles = new Vector3(adam2Spawn.rotation.x, adam2Spawn.rotation.y, adam2Spawn.rotation.z);
+        adam3.transform.eulerAngles = new Vector3(adam3Spawn.rotation.x, adam3Spawn.rotation.y, adam3Spawn.rotation.z);
+        adam4.transform.eulerAngles = new Vector3(adam4Spawn.rotation.x, adam4Spawn.rotation.y, adam4Spawn.rotation.z);
         transform.eulerAngles = Vector3.zero;
-        adam1.transform.position = new Vector3(adam1Spawn.transform.position.x, adam1Spawn.transform.position.y, adam1Spawn.transform.position.z);
-        adam2.transform.position = new Vector3(adam2Spawn.transform.position.x, adam2Spawn.transform.position.y, adam2Spawn.transform.position.z);
-        adam3.transform.position = new Vector3(adam3Spawn.transform.position.x, adam3Spawn.transform.position.y, adam3Spawn.transform.position.z);
-        adam4.transform.position = new Vector3(adam4Spawn.transform.position.x, adam4Spawn.transform.position.y, adam4Spawn.transform.position.z);
+        adam1.transform.position = adam1Spawn.position;
+        adam2.transform.position = adam2Spawn.position;
+        adam3.transform.position = adam3Spawn.position;
+        adam4.transform.position = adam4Spawn.position;
 
         if (soldanDog == true)
         {
-            transform.position = new Vector3(topSpawnSol.transform.position.x, topSpawnSol.transform.position.y, topSpawnSol.transform.position.z);
+            transform.position = topSpawnSol.position;
         }
         if (sagdanDog == true)
         {
-            transform.position = new Vector3(topSpawnSag.transform.position.x, topSpawnSag.transform.position.y, topSpawnSag.transform.position.z);
+            transform.position = topSpawnSag.position;
         }
 
         CancelInvoke("Gol");
