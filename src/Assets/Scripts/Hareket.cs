@@ -110,7 +110,7 @@ public class Hareket : MonoBehaviour
             {
                 golOldu = true;
                 sagSkor = sagSkor + 1;
-                skorSag.text = (sagSkor).ToString();
+                skorSag.text = sagSkor.ToString();
                 SagCizgi.SetActive(false);
                 SolCizgi.SetActive(false);
 
@@ -127,7 +127,7 @@ public class Hareket : MonoBehaviour
             {
                 golOldu = true;
                 solSkor = solSkor + 1;
-                skorSol.text = (solSkor).ToString();
+                skorSol.text = solSkor.ToString();
 
                 SagCizgi.SetActive(false);
                 SolCizgi.SetActive(false);
